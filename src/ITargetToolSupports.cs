@@ -1,0 +1,5 @@
+using PELTELOR.ElreVia.Core;
+
+namespace PELTELOR.ElreVia.OnlineCommands
+{
+}
