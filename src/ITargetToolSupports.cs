@@ -1,5 +1,0 @@
-using PELTELOR.ElreVia.Core;
-
-namespace PELTELOR.ElreVia.OnlineCommands
-{
-}
